@@ -34,19 +34,8 @@ namespace RenneNo
     public delegate void EventHandler_INButtonClick(object sender, INButtonStyle index);
     public delegate void EventHandler_LinkButton_Click(object sender, MouseEventArgs e);
     public delegate void EventHandler_LinkButton_LinkClick(object sender, bool isLink, MouseEventArgs e);
-    /// <summary>
-    /// Each position is passed as an int x paired with a double value. isSelected comes last.
-    /// </summary>
-    public delegate void EventHandler_ValueChange(object sender, int FC_x, double FC_value, int Slop_x, double Slop_Value, int MidLine_x, double MidLine_value,bool isSelected);
     public delegate void EventHandler_MuteButtonClick(object sender, EventArgs e);
     public delegate void EventHandler_TriangleButtonClick(object sender, EventArgs e);
-    public delegate void EventHandler_MiddleLineValueChange(object sender,
-        int High_FC_x, double High_FC_value,
-         int High_Slop_x, double High_Slop_Value,
-        int Low_FC_x, double Low_FC_value,
-         int Low_Slop_x, double Low_Slop_Value, int MidLine_x, double MidLine_value);
-
-
 
     /// <summary>
     /// The signature matches EventHandler_MiddleLineValueChange, but it is a separate delegate

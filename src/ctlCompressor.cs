@@ -1,0 +1,238 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RenneNo
+{
+    public partial class ctlCompressor : UserControl
+    {
+        private Image img = Properties.Resources.lcd_bigger;
+        private string drawString = "Compressor";
+
+        public event EventHandler_MenuButtonClick MenuButtonClick = null;
+        public frmMain MyfrmMain;
+        public MIDIData myMIDIData;
+        /// <summary>
+        /// Selects which channel's stored values the sliders read and write: 0xb0 uses
+        /// Compress1_*, 0xb1 uses Compress2_*. With any other value the sliders neither store nor
+        /// send anything.
+        /// </summary>
+        public byte FirstByte;
+
+        public ctlCompressor()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Setting the title does not repaint. The new text shows on the next paint.
+        /// </summary>
+        public string TitleString
+        {
+            set
+            {
+                drawString = value;
+            }
+            get
+            {
+                return drawString;
+            }
+        }
+
+        private void ctlCompressor_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.DrawImage(img, 0, 0, this.Width, this.Height);
+            Font f = null;
+
+            if (GlobalSystem.dpiX == 96)
+                f = new Font("Nanosecond Thin BRK", 16, FontStyle.Bold);
+            else
+                f = new Font("Nanosecond Thin BRK", 12, FontStyle.Bold);
+            Brush b = new SolidBrush(Color.Black);
+            // The same box as ctlNoiseGate's title, near the lower right of the 445 by 220 panel.
+            float x = 326;
+            float y = 190;
+            float width = 150;
+            float height = 25;
+            RectangleF rect1 = new RectangleF(x, y, width, height);
+
+            StringFormat format = new StringFormat();
+            format.Alignment = StringAlignment.Near;
+            e.Graphics.DrawString(drawString, f, b, rect1, format);
+        }
+
+        private void menuButton1_MenuButtonClick(object sender, ButtonStyle index)
+        {
+            if (MenuButtonClick != null)
+                MenuButtonClick(sender, index);
+        }
+
+        private void trackBarHTextBox1_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    // The slider range is 0 to 127, so the byte cast never truncates.
+                    myMIDIData.Compress1_1 = (byte)trackBarHTextBox1.Value;
+                    MyfrmMain.WriteToDevice("Compress1_1");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_1 = (byte)trackBarHTextBox1.Value;
+                    MyfrmMain.WriteToDevice("Compress2_1");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox2_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_2 = (byte)trackBarHTextBox2.Value;
+                    MyfrmMain.WriteToDevice("Compress1_2");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_2 = (byte)trackBarHTextBox2.Value;
+                    MyfrmMain.WriteToDevice("Compress2_2");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox3_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_3 = (byte)trackBarHTextBox3.Value;
+                    MyfrmMain.WriteToDevice("Compress1_3");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_3 = (byte)trackBarHTextBox3.Value;
+                    MyfrmMain.WriteToDevice("Compress2_3");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox4_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_4 = (byte)trackBarHTextBox4.Value;
+                    MyfrmMain.WriteToDevice("Compress1_4");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_4 = (byte)trackBarHTextBox4.Value;
+                    MyfrmMain.WriteToDevice("Compress2_4");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox5_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_5 = (byte)trackBarHTextBox5.Value;
+                    MyfrmMain.WriteToDevice("Compress1_5");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_5 = (byte)trackBarHTextBox5.Value;
+                    MyfrmMain.WriteToDevice("Compress2_5");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox6_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_6 = (byte)trackBarHTextBox6.Value;
+                    MyfrmMain.WriteToDevice("Compress1_6");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_6 = (byte)trackBarHTextBox6.Value;
+                    MyfrmMain.WriteToDevice("Compress2_6");
+                    break;
+            }
+        }
+
+        private void trackBarHTextBox7_TrackBarHValueChange(object sender, int value)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    myMIDIData.Compress1_7 = (byte)trackBarHTextBox7.Value;
+                    MyfrmMain.WriteToDevice("Compress1_7");
+                    break;
+
+                case 0xb1:
+                    myMIDIData.Compress2_7 = (byte)trackBarHTextBox7.Value;
+                    MyfrmMain.WriteToDevice("Compress2_7");
+                    break;
+            }
+        }
+
+        private void ctlCompressor_Load(object sender, EventArgs e)
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    trackBarHTextBox1.Value = myMIDIData.Compress1_1;
+                    trackBarHTextBox2.Value = myMIDIData.Compress1_2;
+                    trackBarHTextBox3.Value = myMIDIData.Compress1_3;
+                    trackBarHTextBox4.Value = myMIDIData.Compress1_4;
+                    trackBarHTextBox5.Value = myMIDIData.Compress1_5;
+                    trackBarHTextBox6.Value = myMIDIData.Compress1_6;
+                    trackBarHTextBox7.Value = myMIDIData.Compress1_7;
+                    break;
+
+                case 0xb1:
+                    trackBarHTextBox1.Value = myMIDIData.Compress2_1;
+                    trackBarHTextBox2.Value = myMIDIData.Compress2_2;
+                    trackBarHTextBox3.Value = myMIDIData.Compress2_3;
+                    trackBarHTextBox4.Value = myMIDIData.Compress2_4;
+                    trackBarHTextBox5.Value = myMIDIData.Compress2_5;
+                    trackBarHTextBox6.Value = myMIDIData.Compress2_6;
+                    trackBarHTextBox7.Value = myMIDIData.Compress2_7;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Call it after myMIDIData or FirstByte changes so the sliders show the stored values.
+        /// </summary>
+        public void ReLoad()
+        {
+            switch (FirstByte)
+            {
+                case 0xb0:
+                    trackBarHTextBox1.Value = myMIDIData.Compress1_1;
+                    trackBarHTextBox2.Value = myMIDIData.Compress1_2;
+                    trackBarHTextBox3.Value = myMIDIData.Compress1_3;
+                    trackBarHTextBox4.Value = myMIDIData.Compress1_4;
+                    trackBarHTextBox5.Value = myMIDIData.Compress1_5;
+                    trackBarHTextBox6.Value = myMIDIData.Compress1_6;
+                    trackBarHTextBox7.Value = myMIDIData.Compress1_7;
+                    break;
+
+                case 0xb1:
+                    trackBarHTextBox1.Value = myMIDIData.Compress2_1;
+                    trackBarHTextBox2.Value = myMIDIData.Compress2_2;
+                    trackBarHTextBox3.Value = myMIDIData.Compress2_3;
+                    trackBarHTextBox4.Value = myMIDIData.Compress2_4;
+                    trackBarHTextBox5.Value = myMIDIData.Compress2_5;
+                    trackBarHTextBox6.Value = myMIDIData.Compress2_6;
+                    trackBarHTextBox7.Value = myMIDIData.Compress2_7;
+                    break;
+            }
+        }
+    }
+}
