@@ -396,6 +396,7 @@ namespace RenneNo
 				}
 				return false;
 			}
+			burnToolStripMenuItem.Enabled = true;
 			TopMostMessageBox.Show("Connect to Device successfully !");
 			WriteToDevice();
 			writeToRS232 = new Thread(WriteRS232Queue);
