@@ -68,7 +68,7 @@ namespace RenneNo.Tests
 
     /// <summary>
     /// A pair of joined pseudo-terminals made by socat: the program opens A, the test or the
-    /// device stand-in uses B. Opening A with SerialPort needs stubs/ptyshim.so preloaded.
+    /// device stand-in uses B. Opening A with SerialPort needs stubs/bin/ptyshim.so preloaded (tests/run.sh does).
     /// </summary>
     internal sealed class PtyPair : IDisposable
     {
