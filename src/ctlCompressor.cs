@@ -182,28 +182,7 @@ namespace RenneNo
 
         private void ctlCompressor_Load(object sender, EventArgs e)
         {
-            switch (FirstByte)
-            {
-                case 0xb0:
-                    trackBarHTextBox1.Value = myMIDIData.Compress1_1;
-                    trackBarHTextBox2.Value = myMIDIData.Compress1_2;
-                    trackBarHTextBox3.Value = myMIDIData.Compress1_3;
-                    trackBarHTextBox4.Value = myMIDIData.Compress1_4;
-                    trackBarHTextBox5.Value = myMIDIData.Compress1_5;
-                    trackBarHTextBox6.Value = myMIDIData.Compress1_6;
-                    trackBarHTextBox7.Value = myMIDIData.Compress1_7;
-                    break;
-
-                case 0xb1:
-                    trackBarHTextBox1.Value = myMIDIData.Compress2_1;
-                    trackBarHTextBox2.Value = myMIDIData.Compress2_2;
-                    trackBarHTextBox3.Value = myMIDIData.Compress2_3;
-                    trackBarHTextBox4.Value = myMIDIData.Compress2_4;
-                    trackBarHTextBox5.Value = myMIDIData.Compress2_5;
-                    trackBarHTextBox6.Value = myMIDIData.Compress2_6;
-                    trackBarHTextBox7.Value = myMIDIData.Compress2_7;
-                    break;
-            }
+            this.ReLoad();
         }
 
         /// <summary>

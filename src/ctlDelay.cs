@@ -86,16 +86,7 @@ namespace RenneNo
 
         private void ctlDelay_Load(object sender, EventArgs e)
         {
-            switch (FirstByte)
-            {
-                case 0xb0:
-                    trackBarHTextBox1.Value = myMIDIData.Delay1_1;
-                    break;
-
-                case 0xb1:
-                    trackBarHTextBox1.Value = myMIDIData.Delay2_1;
-                    break;
-            }
+            this.ReLoad();
         }
 
         /// <summary>

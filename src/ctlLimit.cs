@@ -150,24 +150,7 @@ namespace RenneNo
 
         private void ctlLimit_Load(object sender, EventArgs e)
         {
-            switch (FirstByte)
-            {
-                case 0xb0:
-                    trackBarHTextBox1.Value = myMIDIData.Limit1_1;
-                    trackBarHTextBox2.Value = myMIDIData.Limit1_2;
-                    trackBarHTextBox3.Value = myMIDIData.Limit1_3;
-                    trackBarHTextBox4.Value = myMIDIData.Limit1_4;
-                    trackBarHTextBox5.Value = myMIDIData.Limit1_5;
-                    break;
-
-                case 0xb1:
-                    trackBarHTextBox1.Value = myMIDIData.Limit2_1;
-                    trackBarHTextBox2.Value = myMIDIData.Limit2_2;
-                    trackBarHTextBox3.Value = myMIDIData.Limit2_3;
-                    trackBarHTextBox4.Value = myMIDIData.Limit2_4;
-                    trackBarHTextBox5.Value = myMIDIData.Limit2_5;
-                    break;
-            }
+            this.ReLoad();
         }
 
         /// <summary>

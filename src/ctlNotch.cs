@@ -103,18 +103,7 @@ namespace RenneNo
 
         private void ctlNotch_Load(object sender, EventArgs e)
         {
-            switch (FirstByte)
-            {
-                case 0xb0:
-                    trackBarHTextBox1.Value = myMIDIData.Notch1_1;
-                    trackBarHTextBox2.Value = myMIDIData.Notch1_2;
-                    break;
-
-                case 0xb1:
-                    trackBarHTextBox1.Value = myMIDIData.Notch2_1;
-                    trackBarHTextBox2.Value = myMIDIData.Notch2_2;
-                    break;
-            }
+            this.ReLoad();
         }
 
         /// <summary>

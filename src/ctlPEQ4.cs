@@ -246,36 +246,7 @@ namespace RenneNo
 
         private void ctlPEQ4_Load(object sender, EventArgs e)
         {
-            switch (FirstByte)
-            {
-                case 0xb0:
-                    trackBarHTextBox1.Value = myMIDIData.PEQ41_1;
-                    trackBarHTextBox2.Value = myMIDIData.PEQ41_2;
-                    trackBarHTextBox3.Value = myMIDIData.PEQ41_3;
-                    trackBarHTextBox4.Value = myMIDIData.PEQ41_4;
-                    trackBarHTextBox5.Value = myMIDIData.PEQ41_5;
-                    trackBarHTextBox6.Value = myMIDIData.PEQ41_6;
-                    trackBarHTextBox7.Value = myMIDIData.PEQ41_7;
-                    trackBarHTextBox8.Value = myMIDIData.PEQ41_8;
-                    trackBarHTextBox9.Value = myMIDIData.PEQ41_9;
-                    trackBarHTextBox10.Value = myMIDIData.PEQ41_10;
-                    trackBarHTextBox11.Value = myMIDIData.PEQ41_11;
-                    break;
-
-                case 0xb1:
-                    trackBarHTextBox1.Value = myMIDIData.PEQ42_1;
-                    trackBarHTextBox2.Value = myMIDIData.PEQ42_2;
-                    trackBarHTextBox3.Value = myMIDIData.PEQ42_3;
-                    trackBarHTextBox4.Value = myMIDIData.PEQ42_4;
-                    trackBarHTextBox5.Value = myMIDIData.PEQ42_5;
-                    trackBarHTextBox6.Value = myMIDIData.PEQ42_6;
-                    trackBarHTextBox7.Value = myMIDIData.PEQ42_7;
-                    trackBarHTextBox8.Value = myMIDIData.PEQ42_8;
-                    trackBarHTextBox9.Value = myMIDIData.PEQ42_9;
-                    trackBarHTextBox10.Value = myMIDIData.PEQ42_10;
-                    trackBarHTextBox11.Value = myMIDIData.PEQ42_11;
-                    break;
-            }
+            this.ReLoad();
         }
 
         /// <summary>
