@@ -248,8 +248,8 @@ namespace RenneNo
             get { return MidLine_Value; }
             set
             {
-                // Same mapping as the FC setters: 20000 Hz or more gives 0 px, which MidLine_Move
-                // clamps to 20 px.
+                // Same mapping as the FC setters: 20000 Hz or more gives 620 px, which MidLine_Move
+                // clamps to 540 px.
                 int X = FCMeterToScreenr(value);
                 MidLine_Move(X);
             }
@@ -278,8 +278,7 @@ namespace RenneNo
             get { return markP_OUT1_High_FC.Value; }
             set
             {
-                // A frequency of 20000 or more maps to 0 px, which the move clamps to 20 px.
-                // Frequencies from 8000 to 20000 Hz clamp to 540 px (8000 Hz).
+                // Frequencies from 8000 Hz up clamp to 540 px (8000 Hz).
                 int temp = FCMeterToScreenr(value);
                 MarkHigh_Move(markP_OUT1_High_FC, temp, markP_OUT1_High_FC, markP_OUT1_High_Slop);
 
@@ -559,8 +558,8 @@ namespace RenneNo
                 }
                 i = iMax - 1;
 
-                // For FCMeter of 20000 or more, below 0, or NaN, no entry qualifies, iMax stays 0
-                // and the result is 0.
+                // For FCMeter below 0, or NaN, no entry qualifies, iMax stays 0 and the result is
+                // 0. FCMeter of 20000 or more gives the last entry's 620 px.
                 if (iMax > 0) //在频率范围内
                 {
                     double dMeterMin = dMeter[i];
@@ -569,6 +568,8 @@ namespace RenneNo
                     int iPos = (int)(20 * (FCMeter - dMeterMin) / (dMeterMax - dMeterMin));
                     ScreenPosition = 20 * i + iPos;
                 }
+                else if (FCMeter >= dMeter[dMeter.Length - 1])
+                    ScreenPosition = 20 * (dMeter.Length - 1);
             }
             catch (Exception)
             {
@@ -759,6 +760,7 @@ namespace RenneNo
                 mark1.MarkName = MarkName1;
                 mark1.Location = P11;
                 mark1.MyBackColor = BackColor;
+                mark1.Value = markP1.Value;
                 image1.Controls.Add(mark1);
                 markP1 = mark1;
 
@@ -766,6 +768,7 @@ namespace RenneNo
                 mark2.MarkName = MarkName2;
                 mark2.Location = P12;
                 mark2.MyBackColor = BackColor;
+                mark2.Value = markP2.Value;
                 image1.Controls.Add(mark2);
                 markP2 = mark2;
 
@@ -836,7 +839,8 @@ namespace RenneNo
             graphics.DrawString("-12", font, Brushes.White, max, 90);
 
 
-
+            p.Dispose();
+            font.Dispose();
             graphics.Dispose();
         }
 
@@ -867,26 +871,28 @@ namespace RenneNo
         {
             Graphics graphics = null;
             graphics = Graphics.FromImage(image1.Image);
+            Pen pen = new Pen(LinColor, line.Width);
             // High lines run flat from the right edge (max) to the FC mark; Low lines run flat
             // from the left edge (min). A diagonal then goes to the slope mark. The choice depends
             // on LineName containing "High".
             if (line.LineName.Contains("High"))
             {
-                graphics.DrawLine(new Pen(LinColor, line.Width),
+                graphics.DrawLine(pen,
                                           max, line.mark1.Center.Y,
                                           line.mark1.Center.X, line.mark1.Center.Y);
             }
             else
             {
-                graphics.DrawLine(new Pen(LinColor, line.Width),
+                graphics.DrawLine(pen,
                                           min, line.mark1.Center.Y,
                                           line.mark1.Center.X, line.mark1.Center.Y);
             }
 
 
-            graphics.DrawLine(new Pen(LinColor, line.Width),
+            graphics.DrawLine(pen,
              line.mark1.Center.X, line.mark1.Center.Y,
              line.mark2.Center.X, line.mark2.Center.Y);
+            pen.Dispose();
             graphics.Dispose();
         }
 
@@ -915,6 +921,7 @@ namespace RenneNo
             // 100 makes the region cover the whole 660x120 image.
             Region region = getRegionByLine(line, p);
             image1.Invalidate(region);
+            region.Dispose();
             image1.Update();
         }
         #endregion
@@ -926,9 +933,12 @@ namespace RenneNo
         private void Redraw()
         {
             // Each call replaces image1.Image with a new bitmap the size of image1.
+            Image oldImage = image1.Image;
             image1.Image = new Bitmap(image1.Width, image1.Height);
+            if (oldImage != null) oldImage.Dispose();
             Graphics g = Graphics.FromImage(image1.Image);
             g.Clear(Color.Transparent);
+            g.Dispose();
 
             DrawImage();
 
@@ -1402,6 +1412,7 @@ namespace RenneNo
             Graphics g = e.Graphics;
             System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), Color.White, Color.Black);
             g.FillRectangle(linearGradientBrush, this.ClientRectangle);
+            linearGradientBrush.Dispose();
         }
         #endregion
 
@@ -1512,7 +1523,7 @@ namespace RenneNo
 
                 //更新中心线频点值和位置
                 MidLine_X = GetMidLineX();
-                MidLine_Value = ScreenToFCMeter(MidLine_X);
+                MidLine_Value = ScreenToFCMeter(MidLine_X - 4);
                 
                 // Line is a struct and ArrayList.Add boxes a copy. LineName must therefore be set
                 // on the local before Add; a later change to the local would not reach the stored
@@ -1537,7 +1548,7 @@ namespace RenneNo
 
                 //更新中心线频点值和位置
                 MidLine_X = GetMidLineX();
-                MidLine_Value = ScreenToFCMeter(MidLine_X);
+                MidLine_Value = ScreenToFCMeter(MidLine_X - 4);
 
                 // The OUT1 line is added first in both modes, so the OUT2 line is drawn over it.
                 Lines.Add(l2);
@@ -1577,7 +1588,7 @@ namespace RenneNo
 
             //更新中心线频点值和位置
             MidLine_X = GetMidLineX();
-            MidLine_Value = ScreenToFCMeter(MidLine_X);
+            MidLine_Value = ScreenToFCMeter(MidLine_X - 4);
 
             Lines.Add(l1);
             Lines.Add(l2);
@@ -1599,7 +1610,7 @@ namespace RenneNo
             MidLine_X = GetMidLineX();
             // This recomputation, after all four pairs exist, is the value kept; it depends only
             // on the current mode.
-            MidLine_Value = ScreenToFCMeter(MidLine_X);
+            MidLine_Value = ScreenToFCMeter(MidLine_X - 4);
 
             Lines.Add(l4);
             Lines.Add(l3);
@@ -1646,6 +1657,7 @@ namespace RenneNo
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // The mid line spans y 20..100, covering both the FC and slope rows.
             graphics.DrawLine(p, MidLine_X, 20, MidLine_X, 100);
+            p.Dispose();
             graphics.Dispose();
         }
         #endregion

@@ -43,9 +43,9 @@ namespace RenneNo
         {
             this.isShowingData = true;
             this.checkBox1.Checked = myMIDIData.Form2Way_Option;
-            // Changing the mode rebuilds the marks, and the new slope marks start at step 0, so
-            // the values are set again afterwards. The slope mark is placed relative to its FC
-            // mark, so each FC goes in before its slope.
+            // Changing the mode rebuilds the marks of the pair it shows, so the stored values are
+            // set again afterwards. The slope mark is placed relative to its FC mark, so each FC
+            // goes in before its slope.
             this.twoWayImageControler1.DisplayLineMode = !this.checkBox1.Checked;
             if (this.twoWayImageControler1.DisplayLineMode)
             {

@@ -115,8 +115,8 @@ namespace RenneNo
 
         /// <summary>
         /// Creates both marks of a filter on image1 and writes them back through the ref fields,
-        /// replacing the previous instances. LineName is left unset; callers must set it before
-        /// adding the Line to Lines.
+        /// replacing the previous instances and keeping their values. LineName is left unset;
+        /// callers must set it before adding the Line to Lines.
         /// </summary>
         private Line CreateLine(string MarkName1, Point P11, string MarkName2, Point P12, Color BackColor, ref MarkControl markP1, ref MarkControl markP2)
         {
@@ -128,6 +128,7 @@ namespace RenneNo
                 mark1.MarkName = MarkName1;
                 mark1.Location = P11;
                 mark1.MyBackColor = BackColor;
+                mark1.Value = markP1.Value;
                 image1.Controls.Add(mark1);
                 markP1 = mark1;
 
@@ -135,6 +136,7 @@ namespace RenneNo
                 mark2.MarkName = MarkName2;
                 mark2.Location = P12;
                 mark2.MyBackColor = BackColor;
+                mark2.Value = markP2.Value;
                 image1.Controls.Add(mark2);
                 markP2 = mark2;
 
@@ -196,6 +198,8 @@ namespace RenneNo
             g.DrawString(" -6", f, Brushes.White, max, 70);
             g.DrawString(" -9", f, Brushes.White, max, 80);
             g.DrawString("-12", f, Brushes.White, max, 90);
+            p.Dispose();
+            f.Dispose();
             g.Dispose();
 
         }
@@ -213,12 +217,13 @@ namespace RenneNo
         {
             Graphics g = null;
             g = Graphics.FromImage(image1.Image);
+            Pen pen = new Pen(LinColor, line.Width);
             // A name containing "High" draws the flat part from the right edge (max) to the
             // cutoff; any other name draws it from the left edge (min). LineName must not be null
             // here.
             if (line.LineName.Contains("High"))
             {
-                g.DrawLine(new Pen(LinColor, line.Width),
+                g.DrawLine(pen,
                 max,
                 line.mark1.Center.Y,
                 line.mark1.Center.X,
@@ -226,15 +231,16 @@ namespace RenneNo
             }
             else
             {
-                g.DrawLine(new Pen(LinColor, line.Width),
+                g.DrawLine(pen,
                 min,
                 line.mark1.Center.Y,
                 line.mark1.Center.X,
                 line.mark1.Center.Y);
             }
-            g.DrawLine(new Pen(LinColor, line.Width),
+            g.DrawLine(pen,
                         line.mark1.Center.X, line.mark1.Center.Y,
                         line.mark2.Center.X, line.mark2.Center.Y);
+            pen.Dispose();
             g.Dispose();
         }
         /// <summary>
@@ -250,6 +256,7 @@ namespace RenneNo
             {
                 Region r = getRegionByLine(line, p);
                 image1.Invalidate(r);
+                r.Dispose();
                 image1.Update();
             }
         }
@@ -257,9 +264,12 @@ namespace RenneNo
         {
             // A fresh bitmap of the picture's current size replaces the old one on every full
             // redraw. DrawImage then fills it black.
+            Image oldImage = image1.Image;
             image1.Image = new Bitmap(image1.Width, image1.Height);
+            if (oldImage != null) oldImage.Dispose();
             Graphics g = Graphics.FromImage(image1.Image);
             g.Clear(Color.Transparent);
+            g.Dispose();
 
             DrawImage();
             foreach (Line l in Lines)
@@ -596,6 +606,7 @@ namespace RenneNo
             Graphics g = e.Graphics;
             LinearGradientBrush b = new LinearGradientBrush(new System.Drawing.Point(0, 0), new System.Drawing.Point(Width, 0), Color.White, Color.Black);
             g.FillRectangle(b, this.ClientRectangle);
+            b.Dispose();
         }
 
         public void init()
@@ -776,21 +787,26 @@ namespace RenneNo
             if (markP_OUT3_High_FC.Location.X  > markP_OUT2_Low_FC.Location.X)
                 g.DrawLine(p, markP_OUT2_Low_FC.Location.X, 54, markP_OUT3_High_FC.Location.X, 54);
 
+            p.Dispose();
             p = new Pen(Color.Yellow, 1);
 
             p.DashStyle = DashStyle.Dash;
             g.DrawLine(p, MidLine2_X, 20, MidLine2_X, 100);
+            p.Dispose();
             g.Dispose();
         }
         /// <summary>
         /// Moves the OUT1_Low and OUT2_High cutoffs together so their geometric mean lands at X and
         /// their ratio is kept. If either result falls outside 20 to 540 px, nothing moves, but the
         /// event still reports the current state. If either result would pass OUT2_Low's cutoff,
-        /// nothing moves and no event is raised. Example: 100 and 400 Hz with X = 280 (400 Hz)
-        /// become 200 Hz at x = 220 and 800 Hz at x = 340.
+        /// nothing moves and no event is raised. Nor does anything move while either filter is
+        /// hidden, its marks then being disposed and in no line. Example: 100 and 400 Hz with X =
+        /// 280 (400 Hz) become 200 Hz at x = 220 and 800 Hz at x = 340.
         /// </summary>
         private void MidLine1_Move(int X)
         {
+            if (markP_OUT1_Low_FC.IsDisposed || markP_OUT2_High_FC.IsDisposed)
+                return;
             double v = ScreenToFCMeter(X);
             double l1 = 0, l2 = 0;
 
@@ -856,6 +872,8 @@ namespace RenneNo
         /// </summary>
         private void MidLine2_Move(int X)
         {
+            if (markP_OUT2_Low_FC.IsDisposed || markP_OUT3_High_FC.IsDisposed)
+                return;
             double v = ScreenToFCMeter(X);
             double l1 = 0, l2 = 0;
 
@@ -1347,8 +1365,8 @@ namespace RenneNo
         {
             int ImageMeterNumber = 0;
             int Meter1Nubmer = 0; ;
-            // Finds the first scale entry above the frequency. A frequency at or above 20000 Hz,
-            // or below 0, leaves Meter1Nubmer at 0, and the result is then 0.
+            // Finds the first scale entry above the frequency. A frequency below 0 leaves
+            // Meter1Nubmer at 0, and the result is then 0; one at or above 20000 Hz gives 620 px.
             for (int i = 0; i < dMeter.Length; i++)
                 if (dMeter[i] > FCMeter)
                 {
@@ -1369,6 +1387,8 @@ namespace RenneNo
                 FCMeterScreenr = 20 * ImageMeterNumber + ImgShift;
 
             }
+            else if (FCMeter >= dMeter[dMeter.Length - 1])
+                FCMeterScreenr = 20 * (dMeter.Length - 1);
             else
                 FCMeterScreenr = 0;
             return FCMeterScreenr;

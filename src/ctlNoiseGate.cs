@@ -65,6 +65,10 @@ namespace RenneNo
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
             e.Graphics.DrawString(drawString, f, b, rect1, format);
+            f.Dispose();
+            b.Dispose();
+            p.Dispose();
+            format.Dispose();
 
         }
 

@@ -59,6 +59,9 @@ namespace RenneNo
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
             e.Graphics.DrawString(drawString, f, b, rect1, format);
+            f.Dispose();
+            b.Dispose();
+            format.Dispose();
         }
 
         private void menuButton1_MenuButtonClick(object sender, ButtonStyle index)

@@ -9,6 +9,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
@@ -234,7 +235,7 @@ namespace RenneNo
 			string fontsPath = GetFontsPath();
 			string text = Path.Combine(fontsPath, "nsecthin.ttf");
 			string sourceFileName = Environment.CurrentDirectory + "\\fonts\\nsecthin.ttf";
-			File.Copy(sourceFileName, text);
+			File.Copy(sourceFileName, text, overwrite: true);
 			if (File.Exists(text))
 			{
 				AddFontResource(text);
@@ -295,6 +296,7 @@ namespace RenneNo
 				InstallFont();
 				Process.Start(Assembly.GetExecutingAssembly().Location);
 				Application.Exit();
+				return;
 			}
 			if (!findPL2303Installed() && TopMostMessageBox.Show("Please install USB driver !", "Warn", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
@@ -311,6 +313,7 @@ namespace RenneNo
 				}
 				Process.Start(Assembly.GetExecutingAssembly().Location);
 				Application.Exit();
+				return;
 			}
 			ctlPath1.BringToFront();
 			if (serialPort1.IsOpen)
@@ -360,7 +363,13 @@ namespace RenneNo
 							SendHight(176, 1);
 							SendLow(176, 1);
 							SendValue(176, 0);
-							b = (byte)serialPort1.ReadByte();
+							try
+							{
+								b = (byte)serialPort1.ReadByte();
+							}
+							catch (TimeoutException)
+							{
+							}
 						}
 						num++;
 						if (num > 10)
@@ -843,10 +852,10 @@ namespace RenneNo
 			Cursor = Cursors.WaitCursor;
 			try
 			{
-				FileStream serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-				MIDIData result = new BinaryFormatter().Deserialize(serializationStream) as MIDIData;
-				serializationStream.Close();
-				return result;
+				using (FileStream serializationStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+				{
+					return new BinaryFormatter { Binder = new MIDIDataBinder() }.Deserialize(serializationStream) as MIDIData;
+				}
 			}
 			catch (Exception)
 			{
@@ -855,6 +864,22 @@ namespace RenneNo
 			finally
 			{
 				Cursor = Cursors.Default;
+			}
+		}
+
+		/// <summary>
+		/// Lets a preset file name no type but MIDIData, so a file from elsewhere cannot make the
+		/// formatter build objects of other types.
+		/// </summary>
+		private sealed class MIDIDataBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if (typeName == typeof(MIDIData).FullName)
+				{
+					return typeof(MIDIData);
+				}
+				throw new SerializationException(typeName);
 			}
 		}
 
@@ -1049,18 +1074,25 @@ namespace RenneNo
 		public void WriteToDevice(string fieldName)
 		{
 			SyncLink(fieldName);
-			RS232Queue.Enqueue(fieldName);
+			lock (RS232Queue)
+			{
+				RS232Queue.Enqueue(fieldName);
+			}
 		}
 
 		private void WriteRS232Queue()
 		{
 			while (isRunWriteThread && isDeviceConnect)
 			{
-				if (RS232Queue.Count <= 0)
+				string fieldName;
+				lock (RS232Queue)
 				{
-					continue;
+					if (RS232Queue.Count <= 0)
+					{
+						continue;
+					}
+					fieldName = RS232Queue.Dequeue();
 				}
-				string fieldName = RS232Queue.Dequeue();
 				try
 				{
 					if (serialPort1.IsOpen)
@@ -1938,6 +1970,7 @@ namespace RenneNo
 			FileName = saveFileDialog.FileName;
 			FileInfo fileInfo = new FileInfo(FileName);
 			SaveFile(FileName, myMIDIData);
+			base.Text = string.Format("D202X ({0})", fileInfo.Name);
 			Record record = new Record(fileInfo.Name, FileName);
 			for (int i = 0; i < lstRecord.Count; i++)
 			{
@@ -1951,7 +1984,6 @@ namespace RenneNo
 			WriteRecordSetToFile();
 			LoadRecordSetFormFile();
 			AddMenu();
-			base.Text = string.Format("D202X ({0})", fileInfo.Name);
 		}
 
 		private void OpenSavePage()
@@ -2049,34 +2081,40 @@ namespace RenneNo
 		private void mute1_MuteButtonClick(object sender, EventArgs e)
 		{
 			myMIDIData.Mute_1 = mute1.Checked;
-			if (mute1.Checked)
+			lock (sendRS232)
 			{
-				SendHight(176, 8);
-				SendLow(176, 3);
-				SendValue(176, 0);
-			}
-			else
-			{
-				SendHight(176, 8);
-				SendLow(176, 3);
-				SendValue(176, myMIDIData.PhaseInvert1_2);
+				if (mute1.Checked)
+				{
+					SendHight(176, 8);
+					SendLow(176, 3);
+					SendValue(176, 0);
+				}
+				else
+				{
+					SendHight(176, 8);
+					SendLow(176, 3);
+					SendValue(176, myMIDIData.PhaseInvert1_2);
+				}
 			}
 		}
 
 		private void mute2_MuteButtonClick(object sender, EventArgs e)
 		{
 			myMIDIData.Mute_2 = mute2.Checked;
-			if (mute2.Checked)
+			lock (sendRS232)
 			{
-				SendHight(177, 8);
-				SendLow(177, 3);
-				SendValue(177, 0);
-			}
-			else
-			{
-				SendHight(177, 8);
-				SendLow(177, 3);
-				SendValue(177, myMIDIData.PhaseInvert2_2);
+				if (mute2.Checked)
+				{
+					SendHight(177, 8);
+					SendLow(177, 3);
+					SendValue(177, 0);
+				}
+				else
+				{
+					SendHight(177, 8);
+					SendLow(177, 3);
+					SendValue(177, myMIDIData.PhaseInvert2_2);
+				}
 			}
 		}
 
@@ -2587,7 +2625,7 @@ namespace RenneNo
 		{
 			try
 			{
-				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE", writable: true).OpenSubKey("Prolific Technology INC\\PL-2303 USB-to-Serial", writable: true);
+				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Prolific Technology INC\\PL-2303 USB-to-Serial");
 				if (registryKey == null)
 				{
 					return false;

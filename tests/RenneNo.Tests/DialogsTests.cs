@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using RenneNo;
@@ -44,7 +46,7 @@ namespace RenneNo.Tests
         [Fact]
         public void Burn_SendsTheParametersThenStore_AndShowsSuccessOn231()
         {
-            using (var device = new Device(true))
+            using (var device = new Device(Store))
             {
                 frmMain main = TestSupport.NewMain();
                 frmBurn burn = NewBurn(main, device.PortName);
@@ -54,7 +56,7 @@ namespace RenneNo.Tests
                     TestSupport.Call(burn, "btnBurn_Click", new object(), EventArgs.Empty);
 
                     Assert.Contains("success", TestSupport.Field<Label>(burn, "labResult").Text);
-                    int store = device.IndexOf(0xB0, 0x63, 0x0D, 0xB0, 0x62, 0x01);
+                    int store = device.IndexOf(Store);
                     Assert.True(store >= 0, "store command not received");
                     // Parameters of both lines went out, before the store command.
                     int gate = device.IndexOf(0xB0, 0x63, 0x04, 0xB0, 0x62, 0x01, 0xB0, 0x06, data.NoiseGate1_1);
@@ -72,7 +74,7 @@ namespace RenneNo.Tests
         [Fact]
         public void Burn_WithNoAnswerToStore_ShowsFailure_EvenWithAStale231Waiting()
         {
-            using (var device = new Device(false))
+            using (var device = new Device(null))
             {
                 frmMain main = TestSupport.NewMain();
                 frmBurn burn = NewBurn(main, device.PortName);
@@ -84,7 +86,7 @@ namespace RenneNo.Tests
                     TestSupport.Call(burn, "btnBurn_Click", new object(), EventArgs.Empty);
 
                     Assert.Contains("fail", TestSupport.Field<Label>(burn, "labResult").Text);
-                    Assert.True(device.IndexOf(0xB0, 0x63, 0x0D, 0xB0, 0x62, 0x01) >= 0, "store command not received");
+                    Assert.True(device.IndexOf(Store) >= 0, "store command not received");
                 }
                 finally
                 {
@@ -92,6 +94,71 @@ namespace RenneNo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Connect_RetriesAProbeWhoseAnswerComesAfterTheReadTimeout()
+        {
+            using (var device = new Device(Probe, 150))
+            {
+                frmMain main = TestSupport.NewMain();
+                main.serialPort1.PortName = device.PortName;
+                main.isDeviceConnect = true;
+                bool connected = false;
+                try
+                {
+                    TestSupport.ClosingMessageBoxes(() => connected = main.connectDevice());
+
+                    Assert.True(connected);
+                    Assert.True(main.isDeviceConnect);
+                }
+                finally
+                {
+                    TestSupport.Call(main, "frmMain_FormClosing", new object(), new FormClosingEventArgs(CloseReason.None, false));
+                    main.serialPort1.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Preset_ASavedFileLoadsBack_AFileHoldingAnotherTypeBuildsNothing()
+        {
+            frmMain main = TestSupport.NewMain();
+            string file = Path.Combine(Path.GetTempPath(), "rennono-preset-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                TestSupport.Field<MIDIData>(main, "myMIDIData").Gain1_1 = 42;
+                TestSupport.Call(main, "SaveFile", file, TestSupport.Field<MIDIData>(main, "myMIDIData"));
+                TestSupport.Call(main, "NewFile");
+
+                TestSupport.Call(main, "LoadMIDIDataFromFile", file);
+                Assert.Equal(42, TestSupport.Field<MIDIData>(main, "myMIDIData").Gain1_1);
+                Assert.Equal("D202X (" + Path.GetFileName(file) + ")", main.Text);
+
+                using (FileStream stream = File.Create(file))
+                    new BinaryFormatter().Serialize(stream, new Foreign());
+                TestSupport.ClosingMessageBoxes(() => TestSupport.Call(main, "LoadMIDIDataFromFile", file));
+                Assert.False(Foreign.Built);
+                Assert.Equal("D202X(New)", main.Text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Serializable]
+        private sealed class Foreign : IDeserializationCallback
+        {
+            public static bool Built;
+
+            public void OnDeserialization(object sender)
+            {
+                Built = true;
+            }
+        }
+
+        private static readonly int[] Probe = { 0xB0, 0x63, 0x01, 0xB0, 0x62, 0x01 };
+        private static readonly int[] Store = { 0xB0, 0x63, 0x0D, 0xB0, 0x62, 0x01 };
 
         private static frmBurn NewBurn(frmMain main, string portName)
         {
@@ -106,8 +173,9 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// A pty pair and a thread on its far end that records every byte and, if asked to,
-        /// answers the store command with 231. Disposing it ends the pair, which ends the thread.
+        /// A pty pair and a thread on its far end that records every byte and, if given a command,
+        /// answers its first arrival with 231, after a delay if one is given. Disposing it ends
+        /// the pair, which ends the thread.
         /// </summary>
         private sealed class Device : IDisposable
         {
@@ -116,11 +184,13 @@ namespace RenneNo.Tests
             private readonly FileStream writer;
             private readonly Thread thread;
             private readonly List<byte> received = new List<byte>();
-            private readonly bool answer;
+            private readonly int[] answerTo;
+            private readonly int delay;
 
-            public Device(bool answer)
+            public Device(int[] answerTo, int delay = 0)
             {
-                this.answer = answer;
+                this.answerTo = answerTo;
+                this.delay = delay;
                 try
                 {
                     reader = new FileStream(pair.B, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
@@ -176,9 +246,10 @@ namespace RenneNo.Tests
                             for (int i = 0; i < n; i++)
                                 received.Add(buffer[i]);
                         }
-                        if (answer && !answered && IndexOf(0xB0, 0x63, 0x0D, 0xB0, 0x62, 0x01) >= 0)
+                        if (answerTo != null && !answered && IndexOf(answerTo) >= 0)
                         {
                             answered = true;
+                            Thread.Sleep(delay);
                             Write(231);
                         }
                     }

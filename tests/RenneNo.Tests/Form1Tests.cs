@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using RenneNo;
 using Xunit;
@@ -66,6 +67,71 @@ namespace RenneNo.Tests
             Assert.Contains("LowPass2_2", queue);
             Assert.DoesNotContain("HighPass2_4", queue);
             form.Dispose();
+        }
+
+        [Fact]
+        public void SetActiveShowsACornerOf20kHzAtTheTopOfTheScale()
+        {
+            frmMain main = TestSupport.NewMain();
+            MIDIData data = TestSupport.Field<MIDIData>(main, "myMIDIData");
+            Form1 form = NewForm(main);
+            TwoWayImageControler picture = TestSupport.Field<TwoWayImageControler>(form, "twoWayImageControler1");
+            data.HighPass1_4 = 20000;
+
+            form.SetActive();
+
+            Assert.Equal(8000, picture.MarkP_OUT1_High_FC_Value);
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// A three-way picture with all four filters shown: OUT1 low-pass at 200 Hz, OUT2
+        /// high-pass at 500 Hz (slope step 2), OUT2 low-pass at 2000 Hz, OUT3 high-pass at 4000 Hz.
+        /// </summary>
+        private static ThreeWayImageControler NewThreeWay()
+        {
+            ThreeWayImageControler picture = new ThreeWayImageControler();
+            IntPtr handle = picture.Handle;
+            picture.DisplayOUT1_Low = true;
+            picture.DisplayOUT2_High = true;
+            picture.DisplayOUT2_Low = true;
+            picture.DisplayOUT3_High = true;
+            picture.MarkP_OUT2_Low_FC_Value = 2000;
+            picture.MarkP_OUT3_High_FC_Value = 4000;
+            picture.MarkP_OUT2_High_FC_Value = 500;
+            picture.MarkP_OUT2_High_Slop_Value = 2;
+            picture.MarkP_OUT1_Low_FC_Value = 200;
+            return picture;
+        }
+
+        [Fact]
+        public void AColourChangeKeepsTheCornersAndSlopesOfBothPictures()
+        {
+            TwoWayImageControler two = new TwoWayImageControler();
+            two.MarkP_OUT1_High_FC_Value = 1000;
+            two.MarkP_OUT1_High_Slop_Value = 2;
+            two.HighColor = Color.Red;
+            Assert.Equal(1000, two.MarkP_OUT1_High_FC_Value);
+            Assert.Equal(2, two.MarkP_OUT1_High_Slop_Value);
+
+            ThreeWayImageControler three = NewThreeWay();
+            three.HighColor = Color.Red;
+            Assert.Equal(500, three.MarkP_OUT2_High_FC_Value);
+            Assert.Equal(2, three.MarkP_OUT2_High_Slop_Value);
+            Assert.Equal(2000, three.MarkP_OUT2_Low_FC_Value);
+        }
+
+        [Fact]
+        public void ThreeWay_DraggingAMidlineBesideAHiddenFilterMovesNothing()
+        {
+            ThreeWayImageControler picture = NewThreeWay();
+            picture.DisplayOUT3_High = false;
+            int x = picture.MiddleLine2_X;
+
+            TestSupport.Call(picture, "image1_MouseDown", new object(), new MouseEventArgs(MouseButtons.Left, 1, x, 60, 0));
+            TestSupport.Call(picture, "image1_MouseMove", new object(), new MouseEventArgs(MouseButtons.Left, 0, x + 20, 60, 0));
+
+            Assert.Equal(2000, picture.MarkP_OUT2_Low_FC_Value);
         }
 
         [Fact]

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using RenneNo;
 using Xunit;
 
@@ -30,6 +33,25 @@ namespace RenneNo.Tests
             Call(main, "SetDefault");
             Call(main, "LoadControl");
             return main;
+        }
+
+        /// <summary>
+        /// Runs code that shows modal message boxes, closing each one as it appears, as a user
+        /// pressing OK would.
+        /// </summary>
+        public static void ClosingMessageBoxes(Action action)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (form.Modal)
+                            form.Close();
+                };
+                timer.Start();
+                action();
+            }
         }
 
         public static T Field<T>(object target, string name)
