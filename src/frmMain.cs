@@ -2081,40 +2081,26 @@ namespace RenneNo
 		private void mute1_MuteButtonClick(object sender, EventArgs e)
 		{
 			myMIDIData.Mute_1 = mute1.Checked;
-			lock (sendRS232)
+			if (mute1.Checked)
 			{
-				if (mute1.Checked)
-				{
-					SendHight(176, 8);
-					SendLow(176, 3);
-					SendValue(176, 0);
-				}
-				else
-				{
-					SendHight(176, 8);
-					SendLow(176, 3);
-					SendValue(176, myMIDIData.PhaseInvert1_2);
-				}
+				SendCommand(176, 8, 3, 0);
+			}
+			else
+			{
+				SendCommand(176, 8, 3, myMIDIData.PhaseInvert1_2);
 			}
 		}
 
 		private void mute2_MuteButtonClick(object sender, EventArgs e)
 		{
 			myMIDIData.Mute_2 = mute2.Checked;
-			lock (sendRS232)
+			if (mute2.Checked)
 			{
-				if (mute2.Checked)
-				{
-					SendHight(177, 8);
-					SendLow(177, 3);
-					SendValue(177, 0);
-				}
-				else
-				{
-					SendHight(177, 8);
-					SendLow(177, 3);
-					SendValue(177, myMIDIData.PhaseInvert2_2);
-				}
+				SendCommand(177, 8, 3, 0);
+			}
+			else
+			{
+				SendCommand(177, 8, 3, myMIDIData.PhaseInvert2_2);
 			}
 		}
 
