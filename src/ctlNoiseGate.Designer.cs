@@ -83,7 +83,7 @@ namespace RenneNo
             this.Name = "ctlNoiseGate";
             this.Size = new System.Drawing.Size(445, 220);
             this.Load += new System.EventHandler(this.ctlNoiseGate_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ctlGain_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ctlNoiseGate_Paint);
             this.ResumeLayout(false);
 
         }

@@ -40,7 +40,7 @@ namespace RenneNo
             }
         }
 
-        private void ctlGain_Paint(object sender, PaintEventArgs e)
+        private void ctlNoiseGate_Paint(object sender, PaintEventArgs e)
         {
             // The background image is stretched to the control's full size on every paint.
             e.Graphics.DrawImage(img, 0, 0, this.Width, this.Height);
