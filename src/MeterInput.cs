@@ -18,7 +18,7 @@ namespace RenneNo
         }
 
         /// <summary>
-        /// The meter threads set this through Invoke; checkIN_CheckedChanged sets it directly.
+        /// The meter threads set this through Invoke; SwitchMeterReading sets it directly.
         /// </summary>
         public int Value
         {

@@ -21,9 +21,9 @@ namespace RenneNo
 {
 	public class frmMain : Form
 	{
-		private delegate void SetValue(byte b1, byte b2);
+		private delegate void SetInputMeters(byte b1, byte b2);
 
-		private delegate void SetValue2(byte b1, byte b2, byte b3, byte b4);
+		private delegate void SetOutputMeters(byte b1, byte b2, byte b3, byte b4);
 
 		private delegate void SyncScreenFromMIDIData(string Title_FileName);
 
@@ -233,12 +233,12 @@ namespace RenneNo
 		internal static void InstallFont()
 		{
 			string fontsPath = GetFontsPath();
-			string text = Path.Combine(fontsPath, "nsecthin.ttf");
+			string targetFileName = Path.Combine(fontsPath, "nsecthin.ttf");
 			string sourceFileName = Environment.CurrentDirectory + "\\fonts\\nsecthin.ttf";
-			File.Copy(sourceFileName, text, overwrite: true);
-			if (File.Exists(text))
+			File.Copy(sourceFileName, targetFileName, overwrite: true);
+			if (File.Exists(targetFileName))
 			{
-				AddFontResource(text);
+				AddFontResource(targetFileName);
 				Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", "Nanosecond Thin BRK (TrueType)", "nsecthin.ttf", RegistryValueKind.String);
 				SendMessage(HWND_BROADCAST, WM_FONTCHANGE, new IntPtr(0), new IntPtr(0));
 			}
@@ -348,8 +348,8 @@ namespace RenneNo
 		{
 			if (isDeviceConnect)
 			{
-				byte b = 0;
-				int num = 0;
+				byte answer = 0;
+				int tries = 0;
 				try
 				{
 					if (!serialPort1.IsOpen)
@@ -365,24 +365,24 @@ namespace RenneNo
 							SendValue(176, 0);
 							try
 							{
-								b = (byte)serialPort1.ReadByte();
+								answer = (byte)serialPort1.ReadByte();
 							}
 							catch (TimeoutException)
 							{
 							}
 						}
-						num++;
-						if (num > 10)
+						tries++;
+						if (tries > 10)
 						{
 							isDeviceConnect = false;
 							break;
 						}
-						if (231 == b)
+						if (231 == answer)
 						{
 							isDeviceConnect = true;
 						}
 					}
-					while (231 != b);
+					while (231 != answer);
 				}
 				catch (Exception)
 				{
@@ -411,7 +411,7 @@ namespace RenneNo
 			writeToRS232 = new Thread(WriteRS232Queue);
 			writeToRS232.IsBackground = true;
 			writeToRS232.Start();
-			checkIN_CheckedChanged(isStart: true);
+			SwitchMeterReading(isStart: true);
 			return true;
 		}
 
@@ -606,14 +606,9 @@ namespace RenneNo
 
 		private bool IsCircleButtonLink(int LockObjectID, int LineID)
 		{
-			bool result = false;
 			LockObjectCompare comparer = new LockObjectCompare();
 			myLockObjectList.Sort(comparer);
-			if (myLockObjectList.BinarySearch(new LockObject(LockObjectID, LineID), comparer) >= 0)
-			{
-				result = true;
-			}
-			return result;
+			return myLockObjectList.BinarySearch(new LockObject(LockObjectID, LineID), comparer) >= 0;
 		}
 
 		private void CheckCircleButtonLight(int LockObjectID, CircleButton b1, CircleButton b2)
@@ -638,99 +633,85 @@ namespace RenneNo
 			labPhaseInvert2.IsLight = false;
 			labLimiter1.IsLight = false;
 			labLimiter2.IsLight = false;
-			bool flag = false;
 			switch (ctrl.Name)
 			{
 			case "labDelay1":
-				flag = IsCircleButtonLink(8, 1);
-				if (flag)
+				if (IsCircleButtonLink(8, 1))
 				{
 					CheckCircleButtonLight(8, labDelay1, labDelay2);
 				}
 				break;
 			case "labDelay2":
-				flag = IsCircleButtonLink(8, 2);
-				if (flag)
+				if (IsCircleButtonLink(8, 2))
 				{
 					CheckCircleButtonLight(8, labDelay1, labDelay2);
 				}
 				break;
 			case "labDelay3":
-				flag = IsCircleButtonLink(8, 3);
-				if (flag)
+				if (IsCircleButtonLink(8, 3))
 				{
 					CheckCircleButtonLight(8, labDelay1, labDelay2);
 				}
 				break;
 			case "labDelay4":
-				flag = IsCircleButtonLink(8, 4);
-				if (flag)
+				if (IsCircleButtonLink(8, 4))
 				{
 					CheckCircleButtonLight(8, labDelay1, labDelay2);
 				}
 				break;
 			case "labPhaseInvert1":
-				flag = IsCircleButtonLink(9, 1);
-				if (flag)
+				if (IsCircleButtonLink(9, 1))
 				{
 					CheckCircleButtonLight(9, labPhaseInvert1, labPhaseInvert2);
 				}
 				break;
 			case "labPhaseInvert2":
-				flag = IsCircleButtonLink(9, 2);
-				if (flag)
+				if (IsCircleButtonLink(9, 2))
 				{
 					CheckCircleButtonLight(9, labPhaseInvert1, labPhaseInvert2);
 				}
 				break;
 			case "labPhaseInvert3":
-				flag = IsCircleButtonLink(9, 3);
-				if (flag)
+				if (IsCircleButtonLink(9, 3))
 				{
 					CheckCircleButtonLight(9, labPhaseInvert1, labPhaseInvert2);
 				}
 				break;
 			case "labPhaseInvert4":
-				flag = IsCircleButtonLink(9, 4);
-				if (flag)
+				if (IsCircleButtonLink(9, 4))
 				{
 					CheckCircleButtonLight(9, labPhaseInvert1, labPhaseInvert2);
 				}
 				break;
 			case "labLimiter1":
-				flag = IsCircleButtonLink(10, 1);
-				if (flag)
+				if (IsCircleButtonLink(10, 1))
 				{
 					CheckCircleButtonLight(10, labLimiter1, labLimiter2);
 				}
 				break;
 			case "labLimiter2":
-				flag = IsCircleButtonLink(10, 2);
-				if (flag)
+				if (IsCircleButtonLink(10, 2))
 				{
 					CheckCircleButtonLight(10, labLimiter1, labLimiter2);
 				}
 				break;
 			case "labLimiter3":
-				flag = IsCircleButtonLink(10, 3);
-				if (flag)
+				if (IsCircleButtonLink(10, 3))
 				{
 					CheckCircleButtonLight(10, labLimiter1, labLimiter2);
 				}
 				break;
 			case "labLimiter4":
-				flag = IsCircleButtonLink(10, 4);
-				if (flag)
+				if (IsCircleButtonLink(10, 4))
 				{
 					CheckCircleButtonLight(10, labLimiter1, labLimiter2);
 				}
 				break;
 			}
-			CircleButton circleButton = (CircleButton)ctrl;
-			circleButton.IsLight = true;
+			((CircleButton)ctrl).IsLight = true;
 		}
 
-		private void checkIN_CheckedChanged(bool isStart)
+		private void SwitchMeterReading(bool isStart)
 		{
 			lock (ObjThread)
 			{
@@ -743,7 +724,7 @@ namespace RenneNo
 			{
 				lock (ObjThread)
 				{
-					_continue_Read = (_continue_OUT = (_continue_IN = isStart));
+					_continue_Read = _continue_OUT = _continue_IN = isStart;
 				}
 				if (_continue_Read)
 				{
@@ -832,10 +813,10 @@ namespace RenneNo
 			{
 				chkMeter.Text = "meter on";
 			}
-			checkIN_CheckedChanged(chkMeter.Checked);
+			SwitchMeterReading(chkMeter.Checked);
 		}
 
-		private void SaveFile(string filename, MIDIData myMIDIData1)
+		private void SaveFile(string filename, MIDIData midiData)
 		{
 			if (File.Exists(filename))
 			{
@@ -843,7 +824,7 @@ namespace RenneNo
 			}
 			FileStream serializationStream = new FileStream(filename, FileMode.Create);
 			BinaryFormatter binaryFormatter = new BinaryFormatter();
-			binaryFormatter.Serialize(serializationStream, myMIDIData1);
+			binaryFormatter.Serialize(serializationStream, midiData);
 			serializationStream.Close();
 		}
 
@@ -985,84 +966,81 @@ namespace RenneNo
 				{
 					continue;
 				}
-				int num = name.IndexOf("_");
-				if (num == -1)
+				int underscore = name.IndexOf("_");
+				if (underscore == -1)
 				{
 					continue;
 				}
-				string text = name.Substring(0, num - 1);
-				string text2 = name.Substring(num - 1, 1);
-				string s = name.Substring(num + 1, name.Length - num - 1);
-				int result = 0;
-				int result2 = 0;
-				int.TryParse(text2, out result);
-				int.TryParse(s, out result2);
+				string blockName = name.Substring(0, underscore - 1);
+				string lineText = name.Substring(underscore - 1, 1);
+				string indexText = name.Substring(underscore + 1, name.Length - underscore - 1);
+				int.TryParse(lineText, out int lineID);
+				int.TryParse(indexText, out int objectIndex);
 				object value = propertyInfo.GetValue(myMIDIData, null);
-				byte b = 0;
-				switch (result)
+				byte statusByte = 0;
+				switch (lineID)
 				{
 				case 1:
-					b = 176;
+					statusByte = 176;
 					break;
 				case 2:
-					b = 177;
+					statusByte = 177;
 					break;
 				case 3:
-					b = 178;
+					statusByte = 178;
 					break;
 				case 4:
-					b = 179;
+					statusByte = 179;
 					break;
 				}
-				byte b2 = 0;
-				byte value2 = 0;
-				foreach (SendDataDef lstSendDataDef in GlobalSystem.lstSendDataDef)
+				byte parameterHigh = 0;
+				byte parameterLow = 0;
+				foreach (SendDataDef sendDataDef in GlobalSystem.lstSendDataDef)
 				{
-					if (lstSendDataDef.Name == text && lstSendDataDef.ObjectIndex == result2)
+					if (sendDataDef.Name == blockName && sendDataDef.ObjectIndex == objectIndex)
 					{
-						b2 = lstSendDataDef.High;
-						value2 = lstSendDataDef.Low;
+						parameterHigh = sendDataDef.High;
+						parameterLow = sendDataDef.Low;
 						break;
 					}
 				}
-				if (text == "PhaseInvert" && s == "2")
+				if (blockName == "PhaseInvert" && indexText == "2")
 				{
-					int num2 = Convert.ToInt32(value);
-					int num3 = num2 / 2;
-					int num4 = num2 % 2;
-					int num5 = ((num4 != 1) ? 64 : 0);
-					int value3 = num3 + 64;
-					if (num2 == 0)
+					int setting = Convert.ToInt32(value);
+					int half = setting / 2;
+					int remainder = setting % 2;
+					int settingLsb = remainder != 1 ? 64 : 0;
+					int settingMsb = half + 64;
+					if (setting == 0)
 					{
-						value3 = 0;
+						settingMsb = 0;
 					}
-					SendCommand(b, b2, value2, (byte)value3, (byte)num5);
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
 				}
-				else if (text == "Gain" && s == "1")
+				else if (blockName == "Gain" && indexText == "1")
 				{
-					int num6 = Convert.ToInt32(value);
-					int num7 = num6 / 2;
-					int num8 = num6 % 2;
-					int num9 = ((num8 != 1) ? 64 : 0);
-					int value4 = num7 + 64;
-					if (num6 == 0)
+					int setting = Convert.ToInt32(value);
+					int half = setting / 2;
+					int remainder = setting % 2;
+					int settingLsb = remainder != 1 ? 64 : 0;
+					int settingMsb = half + 64;
+					if (setting == 0)
 					{
-						value4 = 0;
+						settingMsb = 0;
 					}
-					SendCommand(b, b2, value2, (byte)value4, (byte)num9);
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
 				}
 				else if (propertyInfo.PropertyType.Name == "Byte")
 				{
-					byte value5 = (byte)value;
-					SendCommand(b, b2, value2, value5);
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)value);
 				}
 				else if (propertyInfo.PropertyType.Name == "Int16")
 				{
-					short num10 = (short)value;
-					int num11 = num10 / 256;
-					int num12 = num10 % 256;
-					num12 /= 2;
-					SendCommand(b, b2, value2, (byte)num11, (byte)num12);
+					short shortValue = (short)value;
+					int dataMsb = shortValue / 256;
+					int dataLsb = shortValue % 256;
+					dataLsb /= 2;
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)dataMsb, (byte)dataLsb);
 				}
 			}
 		}
@@ -1111,15 +1089,13 @@ namespace RenneNo
 
 		public void WriteToDeviceThread(string fieldName)
 		{
-			int num = fieldName.IndexOf("_");
-			string text = fieldName.Substring(0, num - 1);
-			string text2 = fieldName.Substring(num - 1, 1);
-			string s = fieldName.Substring(num + 1, fieldName.Length - num - 1);
-			int result = 0;
-			int result2 = 0;
-			int.TryParse(text2, out result);
-			int.TryParse(s, out result2);
-			object obj = null;
+			int underscore = fieldName.IndexOf("_");
+			string blockName = fieldName.Substring(0, underscore - 1);
+			string lineText = fieldName.Substring(underscore - 1, 1);
+			string indexText = fieldName.Substring(underscore + 1, fieldName.Length - underscore - 1);
+			int.TryParse(lineText, out int lineID);
+			int.TryParse(indexText, out int objectIndex);
+			object value = null;
 			Type type = myMIDIData.GetType();
 			PropertyInfo[] properties = type.GetProperties();
 			foreach (PropertyInfo propertyInfo in properties)
@@ -1129,192 +1105,190 @@ namespace RenneNo
 				{
 					continue;
 				}
-				int num2 = name.IndexOf("_");
-				if (num2 == -1)
+				int nameUnderscore = name.IndexOf("_");
+				if (nameUnderscore == -1)
 				{
 					continue;
 				}
-				string text3 = name.Substring(0, num2 - 1);
-				string text4 = name.Substring(num2 - 1, 1);
-				string s2 = name.Substring(num2 + 1, name.Length - num2 - 1);
-				int result3 = 0;
-				int result4 = 0;
-				int.TryParse(text4, out result3);
-				int.TryParse(s2, out result4);
-				if (!(text == text3) || result3 != result || result4 != result2)
+				string nameBlock = name.Substring(0, nameUnderscore - 1);
+				string nameLineText = name.Substring(nameUnderscore - 1, 1);
+				string nameIndexText = name.Substring(nameUnderscore + 1, name.Length - nameUnderscore - 1);
+				int.TryParse(nameLineText, out int nameLineID);
+				int.TryParse(nameIndexText, out int nameObjectIndex);
+				if (blockName != nameBlock || nameLineID != lineID || nameObjectIndex != objectIndex)
 				{
 					continue;
 				}
-				obj = propertyInfo.GetValue(myMIDIData, null);
-				byte b = 0;
-				switch (result3)
+				value = propertyInfo.GetValue(myMIDIData, null);
+				byte statusByte = 0;
+				switch (nameLineID)
 				{
 				case 1:
-					b = 176;
+					statusByte = 176;
 					break;
 				case 2:
-					b = 177;
+					statusByte = 177;
 					break;
 				case 3:
-					b = 178;
+					statusByte = 178;
 					break;
 				case 4:
-					b = 179;
+					statusByte = 179;
 					break;
 				}
-				byte b2 = 0;
-				byte value = 0;
-				int num3 = 0;
-				int num4 = 0;
-				bool flag = true;
-				foreach (SendDataDef lstSendDataDef in GlobalSystem.lstSendDataDef)
+				byte parameterHigh = 0;
+				byte parameterLow = 0;
+				int dataMsb = 0;
+				int dataLsb = 0;
+				bool isByte = true;
+				foreach (SendDataDef sendDataDef in GlobalSystem.lstSendDataDef)
 				{
-					if (lstSendDataDef.Name == text3 && lstSendDataDef.ObjectIndex == result4)
+					if (sendDataDef.Name == nameBlock && sendDataDef.ObjectIndex == nameObjectIndex)
 					{
-						b2 = lstSendDataDef.High;
-						value = lstSendDataDef.Low;
+						parameterHigh = sendDataDef.High;
+						parameterLow = sendDataDef.Low;
 					}
 				}
-				if (text == "PhaseInvert" && s == "2")
+				if (blockName == "PhaseInvert" && indexText == "2")
 				{
-					int num5 = Convert.ToInt32(obj);
-					int num6 = num5 / 2;
-					int num7 = num5 % 2;
-					int num8 = ((num7 != 1) ? 64 : 0);
-					int value2 = num6 + 64;
-					if (num5 == 0)
+					int setting = Convert.ToInt32(value);
+					int half = setting / 2;
+					int remainder = setting % 2;
+					int settingLsb = remainder != 1 ? 64 : 0;
+					int settingMsb = half + 64;
+					if (setting == 0)
 					{
-						value2 = 0;
+						settingMsb = 0;
 					}
-					SendCommand(b, b2, value, (byte)value2, (byte)num8);
-					flag = false;
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
+					isByte = false;
 				}
-				else if (text == "Gain" && s == "1")
+				else if (blockName == "Gain" && indexText == "1")
 				{
-					int num9 = Convert.ToInt32(obj);
-					int num10 = num9 / 2;
-					int num11 = num9 % 2;
-					int num12 = ((num11 != 1) ? 64 : 0);
-					int value3 = num10 + 64;
-					if (num9 == 0)
+					int setting = Convert.ToInt32(value);
+					int half = setting / 2;
+					int remainder = setting % 2;
+					int settingLsb = remainder != 1 ? 64 : 0;
+					int settingMsb = half + 64;
+					if (setting == 0)
 					{
-						value3 = 0;
+						settingMsb = 0;
 					}
-					SendCommand(b, b2, value, (byte)value3, (byte)num12);
-					flag = false;
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
+					isByte = false;
 				}
 				else if (propertyInfo.PropertyType.Name == "Byte")
 				{
-					num3 = (byte)obj;
-					SendCommand(b, b2, value, (byte)num3);
-					flag = true;
+					dataMsb = (byte)value;
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)dataMsb);
+					isByte = true;
 				}
 				else if (propertyInfo.PropertyType.Name == "Int16")
 				{
-					short num13 = (short)obj;
-					num3 = num13 / 256;
-					num4 = num13 % 256;
-					num4 /= 2;
-					SendCommand(b, b2, value, (byte)num3, (byte)num4);
-					flag = false;
+					short shortValue = (short)value;
+					dataMsb = shortValue / 256;
+					dataLsb = shortValue % 256;
+					dataLsb /= 2;
+					SendCommand(statusByte, parameterHigh, parameterLow, (byte)dataMsb, (byte)dataLsb);
+					isByte = false;
 				}
-				int num14 = 0;
-				switch (text)
+				int lockObjectID = 0;
+				switch (blockName)
 				{
 				case "Gain":
-					num14 = 1;
+					lockObjectID = 1;
 					break;
 				case "Notch":
-					num14 = 2;
+					lockObjectID = 2;
 					break;
 				case "NoiseGate":
-					num14 = 3;
+					lockObjectID = 3;
 					break;
 				case "PEQ4":
-					num14 = 4;
+					lockObjectID = 4;
 					break;
 				case "Compress":
-					num14 = 5;
+					lockObjectID = 5;
 					break;
 				case "HighPass":
-					num14 = 6;
+					lockObjectID = 6;
 					break;
 				case "LowPass":
-					num14 = 7;
+					lockObjectID = 7;
 					break;
 				case "Delay":
-					num14 = 8;
+					lockObjectID = 8;
 					break;
 				case "PhaseInvert":
-					num14 = 9;
+					lockObjectID = 9;
 					break;
 				case "Limit":
-					num14 = 10;
+					lockObjectID = 10;
 					break;
 				}
 				LockObjectCompare comparer = new LockObjectCompare();
 				myLockObjectList.Sort(comparer);
-				if (myLockObjectList.BinarySearch(new LockObject(num14, result), comparer) < 0)
+				if (myLockObjectList.BinarySearch(new LockObject(lockObjectID, lineID), comparer) < 0)
 				{
 					continue;
 				}
 				for (int k = 0; k < myLockObjectList.Count; k++)
 				{
-					if (myLockObjectList[k].LockObjectID != num14 || result == myLockObjectList[k].LineID)
+					if (myLockObjectList[k].LockObjectID != lockObjectID || lineID == myLockObjectList[k].LineID)
 					{
 						continue;
 					}
-					string name2 = text + myLockObjectList[k].LineID + "_" + result2;
-					PropertyInfo property = type.GetProperty(name2);
-					property.SetValue(myMIDIData, obj, null);
+					string linkedName = blockName + myLockObjectList[k].LineID + "_" + objectIndex;
+					PropertyInfo linkedProperty = type.GetProperty(linkedName);
+					linkedProperty.SetValue(myMIDIData, value, null);
 					switch (myLockObjectList[k].LineID)
 					{
 					case 1:
-						b = 176;
+						statusByte = 176;
 						break;
 					case 2:
-						b = 177;
+						statusByte = 177;
 						break;
 					case 3:
-						b = 178;
+						statusByte = 178;
 						break;
 					case 4:
-						b = 179;
+						statusByte = 179;
 						break;
 					}
-					if (text == "PhaseInvert" && result2 == 2)
+					if (blockName == "PhaseInvert" && objectIndex == 2)
 					{
-						int num15 = Convert.ToInt32(obj);
-						int num16 = num15 / 2;
-						int num17 = num15 % 2;
-						int num18 = ((num17 != 1) ? 64 : 0);
-						int value4 = num16 + 64;
-						if (num15 == 0)
+						int setting = Convert.ToInt32(value);
+						int half = setting / 2;
+						int remainder = setting % 2;
+						int settingLsb = remainder != 1 ? 64 : 0;
+						int settingMsb = half + 64;
+						if (setting == 0)
 						{
-							value4 = 0;
+							settingMsb = 0;
 						}
-						SendCommand(b, b2, value, (byte)value4, (byte)num18);
+						SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
 					}
-					else if (text == "Gain" && result2 == 1)
+					else if (blockName == "Gain" && objectIndex == 1)
 					{
-						int num19 = Convert.ToInt32(obj);
-						int num20 = num19 / 2;
-						int num21 = num19 % 2;
-						int num22 = ((num21 != 1) ? 64 : 0);
-						int value5 = num20 + 64;
-						if (num19 == 0)
+						int setting = Convert.ToInt32(value);
+						int half = setting / 2;
+						int remainder = setting % 2;
+						int settingLsb = remainder != 1 ? 64 : 0;
+						int settingMsb = half + 64;
+						if (setting == 0)
 						{
-							value5 = 0;
+							settingMsb = 0;
 						}
-						SendCommand(b, b2, value, (byte)value5, (byte)num22);
+						SendCommand(statusByte, parameterHigh, parameterLow, (byte)settingMsb, (byte)settingLsb);
 					}
-					else if (flag)
+					else if (isByte)
 					{
-						SendCommand(b, b2, value, (byte)num3);
+						SendCommand(statusByte, parameterHigh, parameterLow, (byte)dataMsb);
 					}
 					else
 					{
-						SendCommand(b, b2, value, (byte)num3, (byte)num4);
+						SendCommand(statusByte, parameterHigh, parameterLow, (byte)dataMsb, (byte)dataLsb);
 					}
 				}
 			}
@@ -1376,8 +1350,8 @@ namespace RenneNo
 
 		public double GetMidiValue(double FC)
 		{
-			double num = FC * 2.46 * Math.PI / 48000.0;
-			return 65536.0 * Math.Sin(num);
+			double angle = FC * 2.46 * Math.PI / 48000.0;
+			return 65536.0 * Math.Sin(angle);
 		}
 
 		public void ReadIN()
@@ -1426,21 +1400,21 @@ namespace RenneNo
 			}
 		}
 
-		public static void Receive2(SerialPort serialPort1, byte[] buffer, int offset, int size)
+		public static void Receive(SerialPort serialPort1, byte[] buffer, int offset, int size)
 		{
-			int num = 0;
+			int received = 0;
 			do
 			{
 				try
 				{
-					num += serialPort1.Read(buffer, offset + num, size - num);
+					received += serialPort1.Read(buffer, offset + received, size - received);
 				}
 				catch (Exception ex)
 				{
 					throw ex;
 				}
 			}
-			while (num < size);
+			while (received < size);
 		}
 
 		private void Read()
@@ -1453,15 +1427,15 @@ namespace RenneNo
 				}
 				try
 				{
-					byte[] array = new byte[5];
-					Receive2(serialPort1, array, 0, array.Length);
-					if (array[0] == 254)
+					byte[] buffer = new byte[5];
+					Receive(serialPort1, buffer, 0, buffer.Length);
+					if (buffer[0] == 254)
 					{
-						meterInput1.Invoke(new SetValue(DoSetValue), array[1], array[2]);
+						meterInput1.Invoke(new SetInputMeters(DoSetInputMeters), buffer[1], buffer[2]);
 					}
-					else if (array[0] == 255)
+					else if (buffer[0] == 255)
 					{
-						meterOut2.Invoke(new SetValue2(DoSetValue2), array[1], array[2], array[3], array[4]);
+						meterOut2.Invoke(new SetOutputMeters(DoSetOutputMeters), buffer[1], buffer[2], buffer[3], buffer[4]);
 					}
 				}
 				catch (ObjectDisposedException ex)
@@ -1474,7 +1448,7 @@ namespace RenneNo
 			}
 		}
 
-		private void DoSetValue(byte b1, byte b2)
+		private void DoSetInputMeters(byte b1, byte b2)
 		{
 			if (!_continue_Read)
 			{
@@ -1510,7 +1484,7 @@ namespace RenneNo
 			}
 		}
 
-		private void DoSetValue2(byte b1, byte b2, byte b3, byte b4)
+		private void DoSetOutputMeters(byte b1, byte b2, byte b3, byte b4)
 		{
 			if (!_continue_Read)
 			{
@@ -1584,16 +1558,15 @@ namespace RenneNo
 			myMIDIData.InputLink = linkButton_Input.Checked;
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(1, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(1, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(1, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(1, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1628,16 +1601,15 @@ namespace RenneNo
 			myMIDIData.InputLink = linkButton_Input.Checked;
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(2, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(2, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(2, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(2, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1674,16 +1646,15 @@ namespace RenneNo
 			myMIDIData.InputLink = linkButton_Input.Checked;
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(3, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(3, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(3, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(3, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1736,16 +1707,15 @@ namespace RenneNo
 			myMIDIData.InputLink = linkButton_Input.Checked;
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(4, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(4, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(4, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(4, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1790,16 +1760,15 @@ namespace RenneNo
 			myMIDIData.InputLink = linkButton_Input.Checked;
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(5, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(5, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(5, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(5, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1830,42 +1799,42 @@ namespace RenneNo
 					{
 					case 8:
 					{
-						string name2 = "Delay" + myLockObjectList[i].LineID + "_1";
-						string name3 = "Delay" + LinkIndex + "_1";
-						PropertyInfo property4 = type.GetProperty(name2);
-						PropertyInfo property5 = type.GetProperty(name3);
-						object value3 = property4.GetValue(myMIDIData, null);
-						property5.SetValue(myMIDIData, value3, null);
-						WriteToDevice(name2);
-						WriteToDevice(name3);
+						string sourceName = "Delay" + myLockObjectList[i].LineID + "_1";
+						string targetName = "Delay" + LinkIndex + "_1";
+						PropertyInfo sourceProperty = type.GetProperty(sourceName);
+						PropertyInfo targetProperty = type.GetProperty(targetName);
+						object value = sourceProperty.GetValue(myMIDIData, null);
+						targetProperty.SetValue(myMIDIData, value, null);
+						WriteToDevice(sourceName);
+						WriteToDevice(targetName);
 						ShowScreen();
 						return;
 					}
 					case 9:
 						for (int l = 1; l <= 2; l++)
 						{
-							string name4 = "PhaseInvert" + myLockObjectList[i].LineID + "_" + l;
-							string name5 = "PhaseInvert" + LinkIndex + "_" + l;
-							PropertyInfo property6 = type.GetProperty(name4);
-							PropertyInfo property7 = type.GetProperty(name5);
-							object value4 = property6.GetValue(myMIDIData, null);
-							property7.SetValue(myMIDIData, value4, null);
-							WriteToDevice(name4);
-							WriteToDevice(name5);
+							string sourceName = "PhaseInvert" + myLockObjectList[i].LineID + "_" + l;
+							string targetName = "PhaseInvert" + LinkIndex + "_" + l;
+							PropertyInfo sourceProperty = type.GetProperty(sourceName);
+							PropertyInfo targetProperty = type.GetProperty(targetName);
+							object value = sourceProperty.GetValue(myMIDIData, null);
+							targetProperty.SetValue(myMIDIData, value, null);
+							WriteToDevice(sourceName);
+							WriteToDevice(targetName);
 							ShowScreen();
 						}
 						return;
 					case 10:
 						for (int j = 1; j <= 5; j++)
 						{
-							string name6 = "Limit" + myLockObjectList[i].LineID + "_" + j;
-							string name7 = "Limit" + LinkIndex + "_" + j;
-							PropertyInfo property8 = type.GetProperty(name6);
-							PropertyInfo property9 = type.GetProperty(name7);
-							object value5 = property8.GetValue(myMIDIData, null);
-							property9.SetValue(myMIDIData, value5, null);
-							WriteToDevice(name6);
-							WriteToDevice(name7);
+							string sourceName = "Limit" + myLockObjectList[i].LineID + "_" + j;
+							string targetName = "Limit" + LinkIndex + "_" + j;
+							PropertyInfo sourceProperty = type.GetProperty(sourceName);
+							PropertyInfo targetProperty = type.GetProperty(targetName);
+							object value = sourceProperty.GetValue(myMIDIData, null);
+							targetProperty.SetValue(myMIDIData, value, null);
+							WriteToDevice(sourceName);
+							WriteToDevice(targetName);
 							ShowScreen();
 						}
 						return;
@@ -1889,11 +1858,10 @@ namespace RenneNo
 			}
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(LinkId, LinkIndex), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(LinkId, LinkIndex), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -1970,12 +1938,12 @@ namespace RenneNo
 			FileName = saveFileDialog.FileName;
 			FileInfo fileInfo = new FileInfo(FileName);
 			SaveFile(FileName, myMIDIData);
-			base.Text = string.Format("D202X ({0})", fileInfo.Name);
+			Text = string.Format("D202X ({0})", fileInfo.Name);
 			Record record = new Record(fileInfo.Name, FileName);
 			for (int i = 0; i < lstRecord.Count; i++)
 			{
-				Record record2 = lstRecord[i];
-				if (record2.Name == record.Name && record2.Path == record.Path)
+				Record savedRecord = lstRecord[i];
+				if (savedRecord.Name == record.Name && savedRecord.Path == record.Path)
 				{
 					return;
 				}
@@ -2023,7 +1991,7 @@ namespace RenneNo
 			frmBurn.myMIDIData = myMIDIData;
 			frmBurn.MyfrmMain = this;
 			frmBurn.ShowDialog();
-			checkIN_CheckedChanged(isStart: true);
+			SwitchMeterReading(isStart: true);
 		}
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2038,29 +2006,23 @@ namespace RenneNo
 
 		private void triangleButton_TriangleButtonClick(object sender, EventArgs e)
 		{
-			Control control = (Control)sender;
 			TriangleButton triangleButton = (TriangleButton)sender;
-			byte b = 0;
-			switch (control.Name)
+			switch (triangleButton.Name)
 			{
 			case "triangleButton1":
-				b = (byte)(triangleButton.Checked ? 1u : 0u);
-				myMIDIData.Tone1_1 = b;
+				myMIDIData.Tone1_1 = (byte)(triangleButton.Checked ? 1 : 0);
 				WriteToDevice("Tone1_1");
 				break;
 			case "triangleButton2":
-				b = (byte)(triangleButton.Checked ? 1u : 0u);
-				myMIDIData.Tone2_1 = b;
+				myMIDIData.Tone2_1 = (byte)(triangleButton.Checked ? 1 : 0);
 				WriteToDevice("Tone2_1");
 				break;
 			case "triangleButton3":
-				b = (byte)(triangleButton.Checked ? 1u : 0u);
-				myMIDIData.Tone3_1 = b;
+				myMIDIData.Tone3_1 = (byte)(triangleButton.Checked ? 1 : 0);
 				WriteToDevice("Tone3_1");
 				break;
 			case "triangleButton4":
-				b = (byte)(triangleButton.Checked ? 1u : 0u);
-				myMIDIData.Tone4_1 = b;
+				myMIDIData.Tone4_1 = (byte)(triangleButton.Checked ? 1 : 0);
 				WriteToDevice("Tone4_1");
 				break;
 			}
@@ -2222,56 +2184,55 @@ namespace RenneNo
 			}
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(1, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(1, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(1, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(1, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(2, 1), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(2, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(2, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(2, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(3, 1), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(3, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(3, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(3, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(4, 1), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(4, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(4, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(4, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(5, 1), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(5, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(5, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(5, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -2315,26 +2276,25 @@ namespace RenneNo
 			}
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(8, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(8, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(8, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(8, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(8, 3), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(8, 3), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(8, 4), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(8, 4), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -2378,26 +2338,25 @@ namespace RenneNo
 			}
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(9, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(9, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(9, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(9, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(9, 3), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(9, 3), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(9, 4), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(9, 4), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -2448,26 +2407,25 @@ namespace RenneNo
 			}
 			LockObjectCompare comparer2 = new LockObjectCompare();
 			myLockObjectList.Sort(comparer2);
-			int num = 0;
-			num = myLockObjectList.BinarySearch(new LockObject(10, 1), comparer2);
-			if (num >= 0)
+			int index = myLockObjectList.BinarySearch(new LockObject(10, 1), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(10, 2), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(10, 2), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(10, 3), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(10, 3), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
-			num = myLockObjectList.BinarySearch(new LockObject(10, 4), comparer2);
-			if (num >= 0)
+			index = myLockObjectList.BinarySearch(new LockObject(10, 4), comparer2);
+			if (index >= 0)
 			{
-				myLockObjectList.RemoveAt(num);
+				myLockObjectList.RemoveAt(index);
 			}
 		}
 
@@ -2489,7 +2447,7 @@ namespace RenneNo
 		private void DoSyncScreenFromMIDIData(string Title_FileName)
 		{
 			Cursor = Cursors.WaitCursor;
-			base.Text = Title_FileName;
+			Text = Title_FileName;
 			if (myMIDIData != null)
 			{
 				filleLayoutWithParameter();
@@ -2531,14 +2489,14 @@ namespace RenneNo
 		{
 			try
 			{
-				ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-				ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)menuStrip2.Items["LoadPresetStripMenuItem1"];
-				foreach (ToolStripMenuItem dropDownItem in toolStripMenuItem2.DropDownItems)
+				ToolStripMenuItem clickedItem = (ToolStripMenuItem)sender;
+				ToolStripMenuItem presetMenu = (ToolStripMenuItem)menuStrip2.Items["LoadPresetStripMenuItem1"];
+				foreach (ToolStripMenuItem dropDownItem in presetMenu.DropDownItems)
 				{
 					dropDownItem.Checked = false;
 				}
-				toolStripMenuItem.Checked = true;
-				LoadMIDIDataFromFile(toolStripMenuItem.Tag.ToString());
+				clickedItem.Checked = true;
+				LoadMIDIDataFromFile(clickedItem.Tag.ToString());
 			}
 			catch (Exception)
 			{
@@ -2547,18 +2505,18 @@ namespace RenneNo
 
 		private void InitSubMenuItem(ToolStripItem item)
 		{
-			ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)item;
-			toolStripMenuItem.DropDownItems.Clear();
-			foreach (Record item2 in lstRecord)
+			ToolStripMenuItem presetMenu = (ToolStripMenuItem)item;
+			presetMenu.DropDownItems.Clear();
+			foreach (Record record in lstRecord)
 			{
-				ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem();
-				toolStripMenuItem2.Name = item2.Name;
-				toolStripMenuItem2.Text = item2.Name;
-				toolStripMenuItem2.Tag = item2.Path;
-				toolStripMenuItem2.Click += MenuClick;
+				ToolStripMenuItem menuItem = new ToolStripMenuItem();
+				menuItem.Name = record.Name;
+				menuItem.Text = record.Name;
+				menuItem.Tag = record.Path;
+				menuItem.Click += MenuClick;
 				try
 				{
-					toolStripMenuItem.DropDownItems.Add(toolStripMenuItem2);
+					presetMenu.DropDownItems.Add(menuItem);
 				}
 				catch (Exception ex)
 				{
@@ -2573,12 +2531,12 @@ namespace RenneNo
 			string filename = Path.Combine(baseDirectory, "SaveRecord.xml");
 			var xmlDocument = new System.Xml.XmlDocument();
 			xmlDocument.LoadXml("<SaveFiles></SaveFiles>");
-			foreach (Record item in lstRecord)
+			foreach (Record record in lstRecord)
 			{
-				System.Xml.XmlElement newChild = xmlDocument.CreateElement("SaveFile");
-				newChild.SetAttribute("Name", item.Name);
-				newChild.SetAttribute("Path", item.Path);
-				xmlDocument.DocumentElement.AppendChild(newChild);
+				System.Xml.XmlElement element = xmlDocument.CreateElement("SaveFile");
+				element.SetAttribute("Name", record.Name);
+				element.SetAttribute("Path", record.Path);
+				xmlDocument.DocumentElement.AppendChild(element);
 			}
 			xmlDocument.PreserveWhitespace = true;
 			xmlDocument.Save(filename);
@@ -2593,17 +2551,17 @@ namespace RenneNo
 			xmlDocument.Load(filename);
 			System.Xml.XmlNodeList xmlNodeList = xmlDocument.SelectNodes("//SaveFiles/SaveFile");
 			lstRecord.Clear();
-			foreach (System.Xml.XmlNode item in xmlNodeList)
+			foreach (System.Xml.XmlNode node in xmlNodeList)
 			{
-				string value = item.Attributes[0].Value;
-				string text = item.Attributes[1].Value;
-				if (!text.Contains("\\"))
+				string name = node.Attributes[0].Value;
+				string path = node.Attributes[1].Value;
+				if (!path.Contains("\\"))
 				{
 					string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-					text = directoryName + "\\Effect\\" + text;
+					path = directoryName + "\\Effect\\" + path;
 				}
-				Record item2 = new Record(value, text);
-				lstRecord.Add(item2);
+				Record record = new Record(name, path);
+				lstRecord.Add(record);
 			}
 		}
 
@@ -2635,7 +2593,7 @@ namespace RenneNo
 			Random random = new Random();
 			byte b1 = (byte)random.Next(125, 128);
 			byte b2 = (byte)random.Next(125, 128);
-			DoSetValue(b1, b2);
+			DoSetInputMeters(b1, b2);
 		}
 
 		private void modeButton1_Click(object sender, EventArgs e)
@@ -2657,15 +2615,13 @@ namespace RenneNo
 
 		private void SyncLink(string fieldName)
 		{
-			int num = fieldName.IndexOf("_");
-			string text = fieldName.Substring(0, num - 1);
-			string text2 = fieldName.Substring(num - 1, 1);
-			string s = fieldName.Substring(num + 1, fieldName.Length - num - 1);
-			int result = 0;
-			int result2 = 0;
-			int.TryParse(text2, out result);
-			int.TryParse(s, out result2);
-			object obj = null;
+			int underscore = fieldName.IndexOf("_");
+			string blockName = fieldName.Substring(0, underscore - 1);
+			string lineText = fieldName.Substring(underscore - 1, 1);
+			string indexText = fieldName.Substring(underscore + 1, fieldName.Length - underscore - 1);
+			int.TryParse(lineText, out int lineID);
+			int.TryParse(indexText, out int objectIndex);
+			object value = null;
 			Type type = myMIDIData.GetType();
 			PropertyInfo[] properties = type.GetProperties();
 			foreach (PropertyInfo propertyInfo in properties)
@@ -2675,68 +2631,66 @@ namespace RenneNo
 				{
 					continue;
 				}
-				int num2 = name.IndexOf("_");
-				if (num2 != -1)
+				int nameUnderscore = name.IndexOf("_");
+				if (nameUnderscore != -1)
 				{
-					string text3 = name.Substring(0, num2 - 1);
-					string text4 = name.Substring(num2 - 1, 1);
-					string s2 = name.Substring(num2 + 1, name.Length - num2 - 1);
-					int result3 = 0;
-					int result4 = 0;
-					int.TryParse(text4, out result3);
-					int.TryParse(s2, out result4);
-					if (!(text == text3) || result3 != result || result4 != result2)
+					string nameBlock = name.Substring(0, nameUnderscore - 1);
+					string nameLineText = name.Substring(nameUnderscore - 1, 1);
+					string nameIndexText = name.Substring(nameUnderscore + 1, name.Length - nameUnderscore - 1);
+					int.TryParse(nameLineText, out int nameLineID);
+					int.TryParse(nameIndexText, out int nameObjectIndex);
+					if (blockName != nameBlock || nameLineID != lineID || nameObjectIndex != objectIndex)
 					{
 						continue;
 					}
-					obj = propertyInfo.GetValue(myMIDIData, null);
-					int num3 = 0;
-					switch (text)
+					value = propertyInfo.GetValue(myMIDIData, null);
+					int lockObjectID = 0;
+					switch (blockName)
 					{
 					case "Gain":
-						num3 = 1;
+						lockObjectID = 1;
 						break;
 					case "Notch":
-						num3 = 2;
+						lockObjectID = 2;
 						break;
 					case "NoiseGate":
-						num3 = 3;
+						lockObjectID = 3;
 						break;
 					case "PEQ4":
-						num3 = 4;
+						lockObjectID = 4;
 						break;
 					case "Compress":
-						num3 = 5;
+						lockObjectID = 5;
 						break;
 					case "HighPass":
-						num3 = 6;
+						lockObjectID = 6;
 						break;
 					case "LowPass":
-						num3 = 7;
+						lockObjectID = 7;
 						break;
 					case "Delay":
-						num3 = 8;
+						lockObjectID = 8;
 						break;
 					case "PhaseInvert":
-						num3 = 9;
+						lockObjectID = 9;
 						break;
 					case "Limit":
-						num3 = 10;
+						lockObjectID = 10;
 						break;
 					}
 					LockObjectCompare comparer = new LockObjectCompare();
 					myLockObjectList.Sort(comparer);
-					if (myLockObjectList.BinarySearch(new LockObject(num3, result), comparer) < 0)
+					if (myLockObjectList.BinarySearch(new LockObject(lockObjectID, lineID), comparer) < 0)
 					{
 						continue;
 					}
 					for (int k = 0; k < myLockObjectList.Count; k++)
 					{
-						if (myLockObjectList[k].LockObjectID == num3 && result != myLockObjectList[k].LineID)
+						if (myLockObjectList[k].LockObjectID == lockObjectID && lineID != myLockObjectList[k].LineID)
 						{
-							string name2 = text + myLockObjectList[k].LineID + "_" + result2;
-							PropertyInfo property = type.GetProperty(name2);
-							property.SetValue(myMIDIData, obj, null);
+							string linkedName = blockName + myLockObjectList[k].LineID + "_" + objectIndex;
+							PropertyInfo linkedProperty = type.GetProperty(linkedName);
+							linkedProperty.SetValue(myMIDIData, value, null);
 						}
 					}
 				}
@@ -2779,8 +2733,8 @@ namespace RenneNo
 			DoOutputLink2All(linkButton_Output2.Checked);
 			linkButton_Output3.Checked = myMIDIData.OutputLink8;
 			DoOutputLink3All(linkButton_Output3.Checked);
-			triangleButton1.Checked = ((myMIDIData.Tone1_1 != 0) ? true : false);
-			triangleButton2.Checked = ((myMIDIData.Tone2_1 != 0) ? true : false);
+			triangleButton1.Checked = myMIDIData.Tone1_1 != 0;
+			triangleButton2.Checked = myMIDIData.Tone2_1 != 0;
 			mute1.Checked = myMIDIData.Mute_1;
 			mute2.Checked = myMIDIData.Mute_2;
 		}
