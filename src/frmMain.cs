@@ -1369,9 +1369,9 @@ namespace RenneNo
 					{
 						MessageBox.Show("ReadIN ObjectDisposedException:" + ex.Message);
 					}
-					catch (Exception ex2)
+					catch (Exception ex)
 					{
-						MessageBox.Show("ReadIN ObjectDisposedException:" + ex2.Message);
+						MessageBox.Show("ReadIN ObjectDisposedException:" + ex.Message);
 					}
 				}
 			}
@@ -1392,9 +1392,9 @@ namespace RenneNo
 					{
 						MessageBox.Show("ReadOUT ObjectDisposedException:" + ex.Message);
 					}
-					catch (Exception ex2)
+					catch (Exception ex)
 					{
-						MessageBox.Show("ReadOUT ObjectDisposedException:" + ex2.Message);
+						MessageBox.Show("ReadOUT ObjectDisposedException:" + ex.Message);
 					}
 				}
 			}
@@ -1466,8 +1466,8 @@ namespace RenneNo
 				{
 					Clip_IN_1.BackgroundImage = Resources.ball2;
 					string unit = "";
-					float inOutpeakVal_int = Transfer.GetInOutpeakVal_int(b1, ref unit);
-					meterInput1.Value = (int)inOutpeakVal_int;
+					float level = Transfer.GetInOutpeakVal_int(b1, ref unit);
+					meterInput1.Value = (int)level;
 				}
 			}
 			if (b2 <= 127)
@@ -1478,9 +1478,9 @@ namespace RenneNo
 					return;
 				}
 				Clip_IN_2.BackgroundImage = Resources.ball2;
-				string unit2 = "";
-				float inOutpeakVal_int2 = Transfer.GetInOutpeakVal_int(b2, ref unit2);
-				meterInput2.Value = (int)inOutpeakVal_int2;
+				string unit = "";
+				float level = Transfer.GetInOutpeakVal_int(b2, ref unit);
+				meterInput2.Value = (int)level;
 			}
 		}
 
@@ -1502,8 +1502,8 @@ namespace RenneNo
 				{
 					Clip_OUT_1.BackgroundImage = Resources.ball2;
 					string unit = "";
-					float inOutpeakVal_int = Transfer.GetInOutpeakVal_int(b1, ref unit);
-					meterOut1.Value = (int)inOutpeakVal_int;
+					float level = Transfer.GetInOutpeakVal_int(b1, ref unit);
+					meterOut1.Value = (int)level;
 				}
 			}
 			if (b2 <= 127)
@@ -1514,9 +1514,9 @@ namespace RenneNo
 					return;
 				}
 				Clip_OUT_2.BackgroundImage = Resources.ball2;
-				string unit2 = "";
-				float inOutpeakVal_int2 = Transfer.GetInOutpeakVal_int(b2, ref unit2);
-				meterOut2.Value = (int)inOutpeakVal_int2;
+				string unit = "";
+				float level = Transfer.GetInOutpeakVal_int(b2, ref unit);
+				meterOut2.Value = (int)level;
 			}
 		}
 
@@ -1973,9 +1973,9 @@ namespace RenneNo
 
 		private void comPortToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			frmSerialPort frmSerialPort = new frmSerialPort();
-			frmSerialPort.myFrmMain = this;
-			frmSerialPort.ShowDialog();
+			frmSerialPort serialPortDialog = new frmSerialPort();
+			serialPortDialog.myFrmMain = this;
+			serialPortDialog.ShowDialog();
 		}
 
 		private void burnToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1987,17 +1987,17 @@ namespace RenneNo
 				_continue_Read = false;
 			}
 			Thread.Sleep(200);
-			frmBurn frmBurn = new frmBurn();
-			frmBurn.myMIDIData = myMIDIData;
-			frmBurn.MyfrmMain = this;
-			frmBurn.ShowDialog();
+			frmBurn burnDialog = new frmBurn();
+			burnDialog.myMIDIData = myMIDIData;
+			burnDialog.MyfrmMain = this;
+			burnDialog.ShowDialog();
 			SwitchMeterReading(isStart: true);
 		}
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			frmAbout frmAbout = new frmAbout();
-			frmAbout.ShowDialog();
+			frmAbout aboutDialog = new frmAbout();
+			aboutDialog.ShowDialog();
 		}
 
 		private void triangleButton_Click(object sender, EventArgs e)

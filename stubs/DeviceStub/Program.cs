@@ -1,5 +1,5 @@
 // Stand-in for the two-channel audio processor on the serial line (not part of the program).
-// It sits on the device end of a socat pty pair and speaks the wire of shared/GAPS.md:
+// It sits on the device end of a socat pty pair and speaks the program's wire:
 // MIDI control-change triplets [ch,0x63,high] [ch,0x62,low] [ch,0x06,value] (+ [ch,0x26,value2])
 // on channel bytes 0xB0..0xB3. It keeps the written registers in a table and prints one line
 // per write to stdout. A write line is printed once the write is complete: a value that is not
