@@ -18,13 +18,13 @@ namespace RenneNo
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string filePath = System.IO.Path.Combine(dir, "Config.xml");
-            System.Xml.XmlDocument x = new System.Xml.XmlDocument();
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
-            x.XmlResolver = null;
-            x.Load(filePath);
-            System.Xml.XmlNode nodes = x.SelectSingleNode("//DataDef");
-            // If no DataDef element exists, nodes is null and this loop throws.
-            foreach (System.Xml.XmlNode xmlNode in nodes.ChildNodes)
+            document.XmlResolver = null;
+            document.Load(filePath);
+            System.Xml.XmlNode dataDef = document.SelectSingleNode("//DataDef");
+            // If no DataDef element exists, dataDef is null and this loop throws.
+            foreach (System.Xml.XmlNode xmlNode in dataDef.ChildNodes)
             {
                 // Attributes are read by position, not by name. Each child must list name, index,
                 // high and low, then text, in that order.
@@ -35,8 +35,8 @@ namespace RenneNo
                 string text = xmlNode.Attributes[4].Value;
                 // High and low are parsed as hex, so "1F" gives 31. Anything above FF throws
                 // OverflowException.
-                SendDataDef x1 = new SendDataDef(name, Convert.ToInt32(index), Convert.ToByte(high, 16), Convert.ToByte(low, 16), text);
-                lstSendDataDef.Add(x1);
+                SendDataDef sendDataDef = new SendDataDef(name, Convert.ToInt32(index), Convert.ToByte(high, 16), Convert.ToByte(low, 16), text);
+                lstSendDataDef.Add(sendDataDef);
             }
         }
 

@@ -160,8 +160,7 @@ namespace RenneNo
         }
         private void DrawImage()
         {
-            Graphics g = null;
-            g = Graphics.FromImage(image1.Image);
+            Graphics g = Graphics.FromImage(image1.Image);
             // max + 20 = 660 matches the picture width 20 * 3 * 11, and 250 covers its height.
             g.FillRectangle(Brushes.Black, 0, 0, max + 20, 250);
             Pen p = new Pen(Color.White, 1);
@@ -206,8 +205,7 @@ namespace RenneNo
 
         private void DrawLine(Line line)
         {
-            Graphics g = null;
-            g = Graphics.FromImage(image1.Image);
+            Graphics g = Graphics.FromImage(image1.Image);
             g.DrawLine(new Pen(Color.White, line.Width),
                         line.mark1.Center.X, line.mark1.Center.Y,
                         line.mark2.Center.X, line.mark2.Center.Y);
@@ -215,8 +213,7 @@ namespace RenneNo
         }
         private void DrawLine(Line line, Color LinColor)
         {
-            Graphics g = null;
-            g = Graphics.FromImage(image1.Image);
+            Graphics g = Graphics.FromImage(image1.Image);
             Pen pen = new Pen(LinColor, line.Width);
             // A name containing "High" draws the flat part from the right edge (max) to the
             // cutoff; any other name draws it from the left edge (min). LineName must not be null
@@ -773,8 +770,7 @@ namespace RenneNo
         }
         private void DrawMidLine()
         {
-            Graphics g = null;
-            g = Graphics.FromImage(image1.Image);
+            Graphics g = Graphics.FromImage(image1.Image);
             Pen p = new Pen(Color.White, 1);
             p.DashStyle = DashStyle.Dash;
             g.DrawLine(p, MidLine1_X, 20, MidLine1_X, 100);

@@ -795,8 +795,7 @@ namespace RenneNo
         /// </summary>
         private void DrawImage()
         {
-            Graphics graphics = null;
-            graphics = Graphics.FromImage(image1.Image);
+            Graphics graphics = Graphics.FromImage(image1.Image);
             // The fill width max + 20 = 660 px matches image1's width.
             graphics.FillRectangle(Brushes.Black, 0, 0, max + 20, 250);
 
@@ -852,8 +851,7 @@ namespace RenneNo
         private void DrawLine(Line line)
         {
 
-            Graphics graphics = null;
-            graphics = Graphics.FromImage(image1.Image);
+            Graphics graphics = Graphics.FromImage(image1.Image);
             graphics.DrawLine(new Pen(Color.White, line.Width),
              line.mark1.Center.X, line.mark1.Center.Y,
              line.mark2.Center.X, line.mark2.Center.Y);
@@ -869,8 +867,7 @@ namespace RenneNo
         /// <param name="LinColor">线条颜色</param>
         private void DrawLine(Line line, Color LinColor)
         {
-            Graphics graphics = null;
-            graphics = Graphics.FromImage(image1.Image);
+            Graphics graphics = Graphics.FromImage(image1.Image);
             Pen pen = new Pen(LinColor, line.Width);
             // High lines run flat from the right edge (max) to the FC mark; Low lines run flat
             // from the left edge (min). A diagonal then goes to the slope mark. The choice depends
@@ -1651,8 +1648,7 @@ namespace RenneNo
         /// </summary>
         private void DrawMidLine()
         {
-            Graphics graphics = null;
-            graphics = Graphics.FromImage(image1.Image);
+            Graphics graphics = Graphics.FromImage(image1.Image);
             Pen p = new Pen(Color.White, 1);
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // The mid line spans y 20..100, covering both the FC and slope rows.

@@ -59,7 +59,6 @@ namespace RenneNo
             float width = 150;
             float height = 25;
             RectangleF rect1 = new RectangleF(x, y, width, height);
-            Pen p = new Pen(Color.Black);
 
 
             StringFormat format = new StringFormat();
@@ -67,7 +66,6 @@ namespace RenneNo
             e.Graphics.DrawString(drawString, f, b, rect1, format);
             f.Dispose();
             b.Dispose();
-            p.Dispose();
             format.Dispose();
 
         }
